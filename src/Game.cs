@@ -72,6 +72,7 @@ public class Game : MonoBehaviour {
         _adClosed = true;
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
+        _interstitial.AdClosing += HandleAdLoaded;
         _interstitial.LoadAd(_requestI);
     }
 

@@ -77,6 +77,10 @@ public class GameTests
         Player.Frame();
         Player.Frame();
         Assert.Equal(2, Shown());
+        Player.Click("RescanButton");
+        Player.Frame();
+        Player.Frame();
+        Assert.Equal(3, Shown());
     }
 
     [Fact]
