@@ -70,6 +70,7 @@ public class Game : MonoBehaviour {
     public void HandleAdLoaded(object sender, EventArgs args)
     {
         _adClosed = true;
+        _interstitial.Destroy();
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
         _interstitial.AdClosing += HandleAdLoaded;
