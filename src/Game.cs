@@ -7,11 +7,11 @@ using UnityEngine.UI;
 public class Game : MonoBehaviour {
     // Use this for initialization
     void Start () {
-        // Create and start loading the first interstitial. AdClosing runs HandleAdLoaded, which
+        // Create and start loading the first interstitial. AdClosing runs HandleAdClosed, which
         // marks the ad closed and loads a new one.
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
-        _interstitial.AdClosing += HandleAdLoaded;
+        _interstitial.AdClosing += HandleAdClosed;
         _interstitial.LoadAd(_requestI);
 
         var brainImage = GameObject.Find("BrainImage");
@@ -67,13 +67,13 @@ public class Game : MonoBehaviour {
     /// Runs on AdClosing. It blocks further shows until the next rescan and replaces the
     /// interstitial with a freshly loaded one.
     /// </summary>
-    public void HandleAdLoaded(object sender, EventArgs args)
+    public void HandleAdClosed(object sender, EventArgs args)
     {
         _adClosed = true;
         _interstitial.Destroy();
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
-        _interstitial.AdClosing += HandleAdLoaded;
+        _interstitial.AdClosing += HandleAdClosed;
         _interstitial.LoadAd(_requestI);
     }
 
