@@ -21,17 +21,17 @@ public class MovingLighting : MonoBehaviour {
 
 	private void UpdatePosition()
 	{
-		Vector3 excVector = transform.localPosition;
+		Vector3 position = transform.localPosition;
 
 		// Reverses direction once y reaches either bound, then steps back inside.
-		if (excVector.y >= 40)
+		if (position.y >= 40)
 			stepPerSecond = -1 * stepPerSecond;
 
-		if (excVector.y <= -100)
+		if (position.y <= -100)
 			stepPerSecond = -1 * stepPerSecond;
 
-		excVector += new Vector3(0, stepPerSecond, 0);
+		position += new Vector3(0, stepPerSecond, 0);
 
-		transform.localPosition = excVector;
+		transform.localPosition = position;
 	}
 }
